@@ -265,7 +265,7 @@ namespace InverseLiteReportMaker
 
             for (int i = 1; i <= (E - 1); i++)
             {
-                int ly = 1;
+                int ly = i;
                 System.Console.WriteLine(ly + "\t" + P[i] + "\t" + P[i + E - 1]);
             }
             System.Console.WriteLine(E + "\t" + P[K]);

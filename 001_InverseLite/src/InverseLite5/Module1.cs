@@ -1,7 +1,5 @@
 using alglib;
 
-namespace InverseLite5
-{
     unsafe internal partial class Module1
     {
 
@@ -756,5 +754,3 @@ namespace InverseLite5
             return result;
         }
     }
-
-}
