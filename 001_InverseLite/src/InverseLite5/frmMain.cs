@@ -67,8 +67,11 @@ namespace InverseLite5
             propertyGrid.PropertyValueChanged += GraphPropertiesChanged;
             gridField.CellValueChanged += (s, e) => Redraw();
             gridModel.CellValueChanged += (s, e) => Redraw();
-            gridField.RowsRemoved += (s, e) => Redraw();
-            gridModel.RowsRemoved += (s, e) => Redraw();
+            gridField.UserDeletedRow += (s, e) => Redraw();
+            gridModel.UserDeletedRow += (s, e) => Redraw();
+            // Mono commits a value typed into the new row only when it raises UserAddedRow.
+            gridField.UserAddedRow += (s, e) => Redraw();
+            gridModel.UserAddedRow += (s, e) => Redraw();
 
             Button btnReport = new Button { Text = "Report", Dock = DockStyle.Top };
             btnReport.Click += (s, e) => MakeReport();
@@ -119,16 +122,24 @@ namespace InverseLite5
             foreach (DataGridViewRow row in gridField.Rows)
             {
                 double x, y;
-                if (!row.IsNewRow && Number(row.Cells[0].Value, out x) && Number(row.Cells[1].Value, out y))
+                if (Number(row.Cells[0].Value, out x) && Number(row.Cells[1].Value, out y))
                 {
                     abs.Add(x);
                     fields.Add(y);
                 }
             }
-            int last = gridModel.Rows.Count - (gridModel.AllowUserToAddRows ? 2 : 1);
+            // The basement is the last row with a resistivity.
+            int last = -1;
+            double t, r;
+            for (int i = 0; i < gridModel.Rows.Count; i++)
+            {
+                if (Number(gridModel.Rows[i].Cells[1].Value, out r))
+                {
+                    last = i;
+                }
+            }
             for (int i = 0; i <= last; i++)
             {
-                double t, r;
                 if (Number(gridModel.Rows[i].Cells[1].Value, out r) && (Number(gridModel.Rows[i].Cells[0].Value, out t) || i == last))
                 {
                     thks.Add(t);
