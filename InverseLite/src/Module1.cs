@@ -1450,7 +1450,7 @@ internal partial class Module1
           Application.Run(f);
       }
       finally{
-      ((IDisposable)f).Dispose();
+      f.Dispose();
       }
     }
 

@@ -37,7 +37,7 @@ namespace InverseLiteReportMaker
             Microsoft.Office.Interop.Word.Application WordApp = new
                                         Microsoft.Office.Interop.Word.Application();
             Microsoft.Office.Interop.Word.Document WordDoc =
-                                        WordApp.Documents.Add(); ;
+                                        WordApp.Documents.Add();
             Microsoft.Office.Interop.Word.Table Tbl;
             string Str;
             Range wrdRng;
@@ -265,8 +265,7 @@ namespace InverseLiteReportMaker
 
             for (int i = 1; i <= (E - 1); i++)
             {
-                int ly = i;
-                System.Console.WriteLine(ly + "\t" + P[i] + "\t" + P[i + E - 1]);
+                System.Console.WriteLine(i + "\t" + P[i] + "\t" + P[i + E - 1]);
             }
             System.Console.WriteLine(E + "\t" + P[K]);
 
@@ -325,8 +324,7 @@ namespace InverseLiteReportMaker
                 {
                     // Ftr[0] is a zero pad so the 34 taps sit at 1..34, in the same order as fl in
                     // DavisData.
-                    double RC1 = Ftr[II] * R[i + k - II];
-                    RR = RR + RC1;
+                    RR = RR + Ftr[II] * R[i + k - II];
                 }
                 RF[i] = RR;
             }
